@@ -31,7 +31,12 @@ namespace PridaRel
 			comPort.StopBits 			= StopBits.One;
 			comPort.ReadTimeout 		= 1000;
 			comPort.DataReceived 		+= this.ComPortDataReceived;//событие при приеме данных
-			
+			if(Type.GetType("Mono.Runtime") != null)//Mono не вызывает DataReceived
+			{
+				Thread reader = new Thread(ReadLoop);
+				reader.IsBackground = true;
+				reader.Start();
+			}
 		}
 		
 		/// <summary>
@@ -90,6 +95,26 @@ namespace PridaRel
 			catch	
 			{
 				
+			}
+		}
+		
+		//прием под Mono
+		private void ReadLoop()
+		{
+			while(true)
+			{
+				try
+				{
+					if(comPort.IsOpen && comPort.BytesToRead > 0)
+					{
+						ComPortDataReceived(comPort, null);
+					}
+				}
+				catch
+				{
+					
+				}
+				Thread.Sleep(1);
 			}
 		}
 		

@@ -23,6 +23,10 @@ namespace PridaRel
         public const ushort adrTime_and_vid = 0xfff4; //время и вид подстановки для архива 510-1 и 510-2 или 525Х
         public const ushort adrTime = 0x34;
 
+        public enum TypeRegulator { REGUL525X = 1, REGUL510_01 = 3, REGUL510_02 = 5 }
+
+        public enum TypePH { OFF = 0, INPUT_S22 = 1, DOUT1 = 2, INPUT_PF = 0x10 }
+
 
 
 

@@ -471,8 +471,7 @@ namespace PridaRel
         //Вызывается при выборе КНОПКИ "ДОБАВИТЬ СТРОКУ" панели "ТЕСТИРОВАНИЕ"
         void button16_Click(object sender, System.EventArgs e)
         {
-            // Each click appends five empty rows, not one.
-            dataGridView1.Rows.Add(5);
+            dataGridView1.Rows.Add(1);
         }
     }
 }

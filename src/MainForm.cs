@@ -8,6 +8,8 @@ namespace PridaRel
     {
         private int interval = 1;
         private bool statepanel = true;//заполнить панель о приборах
+        private byte[] DATA = ComPort.BuffIn;//принятый архив
+        private int Lenrecv;//длина принятого архива
         /// <summary>
         /// Every entry is cast to Ixdevel5210 when settings are sent, so any other type here
         /// throws InvalidCastException there.

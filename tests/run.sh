@@ -1,0 +1,15 @@
+#!/usr/bin/env bash
+# Builds the program and its tests, then runs every test under Mono in a virtual X display.
+set -eu
+cd "$(dirname "$0")/.."
+mkdir -p build
+gcc -shared -fPIC -o build/libptymodem.so stubs/ptymodem.c -ldl
+dotnet build tests/PridaRel.Tests -nologo -v q
+cd tests/PridaRel.Tests/bin/Debug/net48
+set +e
+LD_PRELOAD="$OLDPWD/build/libptymodem.so" MONO_IOMAP=all xvfb-run -a mono xunit.console.exe PridaRel.Tests.dll \
+  -parallel none -noappdomain "$@" | tee "$OLDPWD/build/tests.log"
+status=${PIPESTATUS[0]}
+sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\).*/\1 \2 \3/p' "$OLDPWD/build/tests.log" |
+  { read -r total errors failed && echo "$((total - failed)) passed, $((failed + errors)) failed"; }
+exit "$status"
