@@ -200,7 +200,7 @@ class ModbusMeter:
                 elif not data:
                     os.write(out, frame([req[0], 0x83, 2]))
                 else:
-                    os.write(out, frame([req[0], 3, len(data)]) + data)
+                    os.write(out, frame(bytes([req[0], 3, len(data)]) + data))
             elif func == 16:
                 ok = self.write(start, req[7:7 + 2 * count])
                 os.write(out, frame(req[:6]) if ok else frame([req[0], 0x90, 2]))
