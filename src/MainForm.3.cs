@@ -903,10 +903,10 @@ namespace PridaRel
 		{
 			if (checkBox1.Checked)
 			{
-				// Sets the polling period in seconds from numericUpDown1 and starts the timer.
+				// Sets the polling period in seconds from numericUpDown3 and starts the timer.
 				// Convert.ToInt16 holds at most 32767 ms, so a value above 32.767 s throws
 				// OverflowException.
-				timer2.Interval = Convert.ToInt16(numericUpDown1.Value*1000);
+				timer2.Interval = Convert.ToInt16(numericUpDown3.Value*1000);
 				timer2.Enabled = true ;
 			}
 			else
@@ -915,8 +915,7 @@ namespace PridaRel
 
 		private void numericUpDown3_ValueChanged(object sender, System.EventArgs e)
 		{
-			// Changes only the period and does not start or stop the timer. This period comes from
-			// numericUpDown3, not from numericUpDown1, which the check box uses.
+			// Changes only the period and does not start or stop the timer.
 			timer2.Interval = Convert.ToInt32(numericUpDown3.Value*1000);
 
 		}

@@ -138,30 +138,30 @@ namespace PridaRel
                         if (b.Ret == 0)
                         {
                             //Отображение настроек в панели НАСТРОЙКИ:
-                            numericUpDown4.Value = (decimal)b.Mkoef1[9];
-                            numericUpDown5.Value = (decimal)b.Mkoef1[8];
-                            numericUpDown6.Value = (decimal)b.Mkoef1[7];
-                            numericUpDown7.Value = (decimal)b.Mkoef1[6];
-                            numericUpDown8.Value = (decimal)b.Mkoef1[5];
-                            numericUpDown9.Value = (decimal)b.Mkoef1[4];
-                            numericUpDown10.Value = (decimal)b.Mkoef1[3];
-                            numericUpDown11.Value = (decimal)b.Mkoef1[2];
-                            numericUpDown12.Value = (decimal)b.Mkoef1[1];
-                            numericUpDown13.Value = (decimal)b.Mkoef1[0];
+                            numericUpDown4.Value = (decimal)b.Mkoef1[0];
+                            numericUpDown5.Value = (decimal)b.Mkoef1[1];
+                            numericUpDown6.Value = (decimal)b.Mkoef1[2];
+                            numericUpDown7.Value = (decimal)b.Mkoef1[3];
+                            numericUpDown8.Value = (decimal)b.Mkoef1[4];
+                            numericUpDown9.Value = (decimal)b.Mkoef1[5];
+                            numericUpDown10.Value = (decimal)b.Mkoef1[6];
+                            numericUpDown11.Value = (decimal)b.Mkoef1[7];
+                            numericUpDown12.Value = (decimal)b.Mkoef1[8];
+                            numericUpDown13.Value = (decimal)b.Mkoef1[9];
 
                             tbMinG1.Text = Convert.ToString(b.MinUst1);
                             tbMaxG1.Text = Convert.ToString(b.MaxUst1);
 
-                            numericUpDown14.Value = (decimal)b.Mkoef2[9];
-                            numericUpDown15.Value = (decimal)b.Mkoef2[8];
-                            numericUpDown16.Value = (decimal)b.Mkoef2[7];
-                            numericUpDown17.Value = (decimal)b.Mkoef2[6];
-                            numericUpDown18.Value = (decimal)b.Mkoef2[5];
-                            numericUpDown19.Value = (decimal)b.Mkoef2[4];
-                            numericUpDown20.Value = (decimal)b.Mkoef2[3];
-                            numericUpDown21.Value = (decimal)b.Mkoef2[2];
-                            numericUpDown22.Value = (decimal)b.Mkoef2[1];
-                            numericUpDown23.Value = (decimal)b.Mkoef2[0];
+                            numericUpDown14.Value = (decimal)b.Mkoef2[0];
+                            numericUpDown15.Value = (decimal)b.Mkoef2[1];
+                            numericUpDown16.Value = (decimal)b.Mkoef2[2];
+                            numericUpDown17.Value = (decimal)b.Mkoef2[3];
+                            numericUpDown18.Value = (decimal)b.Mkoef2[4];
+                            numericUpDown19.Value = (decimal)b.Mkoef2[5];
+                            numericUpDown20.Value = (decimal)b.Mkoef2[6];
+                            numericUpDown21.Value = (decimal)b.Mkoef2[7];
+                            numericUpDown22.Value = (decimal)b.Mkoef2[8];
+                            numericUpDown23.Value = (decimal)b.Mkoef2[9];
 
                             tbMinG2.Text = Convert.ToString(b.MinUst2);
                             tbMaxG2.Text = Convert.ToString(b.MaxUst2);
