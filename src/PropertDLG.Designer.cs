@@ -83,6 +83,7 @@ namespace PridaRel
             this.typePR.Location = new System.Drawing.Point(170, 42);
             this.typePR.Name = "typePR";
             this.typePR.Size = new System.Drawing.Size(60, 21);
+            this.typePR.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.typePR.TabIndex = 3;
             // 
             // label9
