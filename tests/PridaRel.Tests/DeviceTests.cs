@@ -21,7 +21,7 @@ namespace PridaRel.Tests
                     ports = dlg.PortNames.Items.Cast<string>().ToArray();
                     dlg.nameUST.Text = "first";
                     dlg.PortNames.SelectedItem = "COM2";
-                    ((Button)dlg.Controls.Find("buttonOK", true).Single()).PerformClick();
+                    Ui.Confirm(dlg);
                 });
                 Assert.Equal(new[] { "COM1", "COM2" }, ports);
                 var device = (Ixdevel5210)Assert.Single(ui.Form.pramers);
@@ -59,7 +59,7 @@ namespace PridaRel.Tests
                     dlg.Stop.SelectedItem = "Two";
                     dlg.Parity.SelectedItem = "Odd";
                     dlg.maskTime.Text = "250";
-                    ((Button)dlg.Controls.Find("buttonOK", true).Single()).PerformClick();
+                    Ui.Confirm(dlg);
                 });
                 Assert.Equal("old 3 COM1 9600 8 One None 100", shown);
                 Assert.Equal("new", node.Text);
@@ -136,7 +136,7 @@ namespace PridaRel.Tests
                     var dlg = (PropertDLG)f;
                     dlg.typePR.SelectedIndex = 1;
                     dlg.AdresUPdown.Value = 2;
-                    ((Button)dlg.Controls.Find("buttonOK", true).Single()).PerformClick();
+                    Ui.Confirm(dlg);
                 });
                 var device = (Ixdevel5210)ui.Form.pramers[0];
                 DateTime time = DateTime.MinValue;

@@ -165,7 +165,7 @@ namespace PridaRel.Tests
                 {
                     var dlg = (PropertDLG)f;
                     dlg.typePR.SelectedIndex = 0;
-                    ((Button)dlg.Controls.Find("buttonOK", true).Single()).PerformClick();
+                    Ui.Confirm(dlg);
                 });
                 ui.Modal(() => ui.Click("button2"));
                 Assert.Equal(new[] { "Для данного типа устройства недоступно считывание настроек" }, ui.Messages);

@@ -108,8 +108,13 @@ namespace PridaRel.Tests
                 dlg.nameUST.Text = name;
                 dlg.typePR.SelectedIndex = type;
                 dlg.PortNames.SelectedItem = port;
-                ((Button)dlg.Controls.Find("buttonOK", true).Single()).PerformClick();
+                Confirm(dlg);
             });
+        }
+
+        public static void Confirm(PropertDLG dlg)
+        {
+            ((Button)dlg.Controls.Find("buttonOK", true).Single()).PerformClick();
         }
 
         /// <summary>
