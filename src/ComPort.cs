@@ -33,7 +33,8 @@ namespace PridaRel
 			comPort.DataReceived 		+= this.ComPortDataReceived;//событие при приеме данных
 			if(Type.GetType("Mono.Runtime") != null)//Mono не вызывает DataReceived
 			{
-				Thread reader = new Thread(ReadLoop);
+				WeakReference owner = new WeakReference(this);
+				Thread reader = new Thread(() => ReadLoop(owner));
 				reader.IsBackground = true;
 				reader.Start();
 			}
@@ -98,24 +99,45 @@ namespace PridaRel
 			}
 		}
 		
-		//прием под Mono
-		private void ReadLoop()
+		//прием под Mono, пока объект порта используется
+		private static void ReadLoop(WeakReference owner)
 		{
-			while(true)
+			while(ReadAvailable(owner))
 			{
-				try
-				{
-					if(comPort.IsOpen && comPort.BytesToRead > 0)
-					{
-						ComPortDataReceived(comPort, null);
-					}
-				}
-				catch
-				{
-					
-				}
+				Scrub();
 				Thread.Sleep(1);
 			}
+		}
+		
+		//Mono просматривает стек потока консервативно: след порта на стеке затирается,
+		//чтобы неиспользуемый объект порта был собран и поток завершился
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static unsafe void Scrub()
+		{
+			byte* b = stackalloc byte[4096];
+			for(int i = 0; i < 4096; i++) b[i] = 0;
+		}
+		
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static bool ReadAvailable(WeakReference owner)
+		{
+			ComPort port = (ComPort)owner.Target;
+			if(port == null)
+			{
+				return false;
+			}
+			try
+			{
+				if(port.comPort.IsOpen && port.comPort.BytesToRead > 0)
+				{
+					port.ComPortDataReceived(port.comPort, null);
+				}
+			}
+			catch
+			{
+				
+			}
+			return true;
 		}
 		
 		//получить доступные СОМ порты в COMS 

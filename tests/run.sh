@@ -6,6 +6,9 @@ mkdir -p build
 gcc -shared -fPIC -o build/libptymodem.so stubs/ptymodem.c -ldl
 dotnet build tests/PridaRel.Tests -nologo -v q
 cd tests/PridaRel.Tests/bin/Debug/net48
+# Mono's file dialog keeps a list of recent files in the home folder: give the run a home of its own
+export HOME="$OLDPWD/build/home"
+rm -rf "$HOME" && mkdir -p "$HOME"
 set +e
 LD_PRELOAD="$OLDPWD/build/libptymodem.so" MONO_IOMAP=all xvfb-run -a mono xunit.console.exe PridaRel.Tests.dll \
   -parallel none -noappdomain "$@" | tee "$OLDPWD/build/tests.log"

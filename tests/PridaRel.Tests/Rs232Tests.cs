@@ -90,6 +90,10 @@ namespace PridaRel.Tests
                         var boxes = f.Controls.OfType<ComboBox>().Where(b => b.GetType() == typeof(ComboBox)).ToList();
                         proposed = boxes.Single(b => b.DropDownStyle == ComboBoxStyle.DropDown).Text;
                         boxes.Single(b => b.DropDownStyle == ComboBoxStyle.DropDownList).SelectedIndex = filter - 1;
+                        // the dialog lists the folder in the background: let it finish first
+                        Ui.Until(() => f.Visible && !f.UseWaitCursor, 5);
+                        Thread.Sleep(300);
+                        Application.DoEvents();
                         f.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
                     });
                     Assert.Equal(name, proposed);

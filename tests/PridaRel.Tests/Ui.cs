@@ -162,8 +162,12 @@ namespace PridaRel.Tests
 
         public void Dispose()
         {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                f.Close();
             Form.Dispose();
             meters.ForEach(m => m.Dispose());
+            // the ports of this window are garbage now: their receive threads end
+            GC.Collect();
         }
     }
 
