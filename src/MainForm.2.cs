@@ -587,6 +587,7 @@ namespace PridaRel
                 checkBox1.Checked = false;
                 numericUpDown3.Visible = false;
                 
+                dataGridView1.Rows.Clear();
                 dataGridView1.Columns.Clear();
 
                 DataGridViewTextBoxColumn Column1 = new DataGridViewTextBoxColumn();
@@ -667,6 +668,7 @@ namespace PridaRel
                 checkBox1.Checked = false;
                 numericUpDown3.Visible = false;
                 
+                dataGridView1.Rows.Clear();
                 dataGridView1.Columns.Clear();
                 DataGridViewTextBoxColumn Column1 = new DataGridViewTextBoxColumn();
                 Column1.Name = "Date";
@@ -742,6 +744,7 @@ namespace PridaRel
                 checkBox1.Visible = false;
                 checkBox1.Checked = false;
                 numericUpDown3.Visible = false;                
+                dataGridView1.Rows.Clear();
                 dataGridView1.Columns.Clear();
 
                 DataGridViewTextBoxColumn Column1 = new DataGridViewTextBoxColumn();
@@ -820,6 +823,7 @@ namespace PridaRel
                 checkBox1.Checked = false;
                 numericUpDown3.Visible = false;
                
+                dataGridView1.Rows.Clear();
                 dataGridView1.Columns.Clear();
 
                 DataGridViewTextBoxColumn Column1 = new DataGridViewTextBoxColumn();
@@ -867,6 +871,7 @@ namespace PridaRel
                 checkBox1.Visible = true;
                 numericUpDown3.Visible = true;
                 
+                dataGridView1.Rows.Clear();
                 dataGridView1.Columns.Clear();
 
                 DataGridViewTextBoxColumn Column1 = new DataGridViewTextBoxColumn();

@@ -50,21 +50,27 @@ namespace PridaRel.Tests
                 var grid = ui.Find<DataGridView>("dataGridView1");
                 var chart = ui.Find<TChart>("tChart1");
                 var from = ui.Find<DateTimePicker>("dateTimePicker1");
-                ui.Find<DateTimePicker>("dateTimePicker2").Value = DateTime.Today;
 
-                // hourly records of today, then the meter has no more
+                // the tab comes to the front with the grid empty, then the whole daily archive
+                ui.Click("button10");
+                ui.Find<RadioButton>("radioButton2").Checked = true;
+                ui.Click("button10");
+                ui.Modal(() => ui.Click("button9"));
+                Assert.Equal(40, grid.Rows.Count - 1);
+                Assert.Equal(DateTime.Today.ToString(), grid.Rows[39].Cells[0].Value);
+                Assert.Equal((12.5f * 24).ToString(), grid.Rows[0].Cells[3].Value);
+                Assert.Equal("Чтение архива завершено устройтвом, считано 40 записей.", ui.Messages[0]);
+
+                // hourly records of today, the current hour last, then the meter has no more
+                ui.Find<RadioButton>("radioButton1").Checked = true;
                 from.Value = DateTime.Today;
+                ui.Find<DateTimePicker>("dateTimePicker2").Value = DateTime.Today;
                 ui.Modal(() => ui.Click("button9"));
                 Assert.Equal(Hour.Hour + 1, grid.Rows.Count - 1);
                 Assert.Equal(DateTime.Today.ToString(), grid.Rows[0].Cells[0].Value);
+                Assert.Equal(Hour.ToString(), grid.Rows[Hour.Hour].Cells[0].Value);
                 Assert.Equal((12.5f).ToString(), grid.Rows[0].Cells[3].Value);
                 Assert.Equal(Hour.Hour + 1, chart.Series[0].XValues.Count);
-
-                ui.Find<RadioButton>("radioButton2").Checked = true;
-                from.Value = DateTime.Today.AddDays(-2);
-                ui.Modal(() => ui.Click("button9"));
-                Assert.Equal(3, grid.Rows.Count - 1);
-                Assert.Equal((12.5f * 24).ToString(), grid.Rows[0].Cells[3].Value);
 
                 ui.Find<RadioButton>("radioButton3").Checked = true;
                 from.Value = new DateTime(Hour.Year, Hour.Month, 1).AddMonths(-2);
