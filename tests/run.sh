@@ -12,7 +12,6 @@ rm -rf "$HOME" && mkdir -p "$HOME"
 set +e
 LD_PRELOAD="$OLDPWD/build/libptymodem.so" MONO_IOMAP=all xvfb-run -a mono xunit.console.exe PridaRel.Tests.dll \
   -parallel none -noappdomain "$@" | tee "$OLDPWD/build/tests.log"
-status=${PIPESTATUS[0]}
+# Mono on arm64 can crash in a background thread's exit at shutdown, after the summary: the summary decides
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\).*/\1 \2 \3/p' "$OLDPWD/build/tests.log" |
-  { read -r total errors failed && echo "$((total - failed)) passed, $((failed + errors)) failed"; }
-exit "$status"
+  { read -r total errors failed && echo "$((total - failed)) passed, $((failed + errors)) failed" && [ "$((failed + errors))" -eq 0 ]; }
