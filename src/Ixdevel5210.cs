@@ -695,15 +695,14 @@ namespace PridaRel
                 if (exit.ret == 0)
                 {
                     // Record layout: [0] month, [1] year minus 2000, [2] hour, [3] day, [4] event
-                    // code, [5] minute. An invalid date leaves Data and Kod at their defaults
-                    // while ret stays 0.
+                    // code, [5] minute. An invalid date turns ret non-zero.
                     exit.Data = new DateTime(data[1] + 2000, data[0], data[3], data[2], data[5], 0);
                     exit.Kod = data[4];
                 }
             }
             catch
             {
-
+                exit.ret++;
             }
 
             return exit;
@@ -754,8 +753,8 @@ namespace PridaRel
                 case 3:
                 case 5:
                     // Types 3 and 5: 10 registers (20 bytes). There are four floats and no
-                    // pressures, and the date is at bytes 16 to 19. A bad date is ignored, and ret
-                    // stays 0.
+                    // pressures, and the date is at bytes 16 to 19. A bad date turns ret non-zero,
+                    // as for type 1.
                     if (_next) a.ret = WRModBus5210(Val.Adres, 3, 0xfff6, 10, ref data);
                     else a.ret = WRModBus5210(Val.Adres, 3, 0xfff5, 10, ref data);
                     if (a.ret == 0)
@@ -771,7 +770,7 @@ namespace PridaRel
                         }
                         catch
                         {
-
+                            a.ret++;
                         }
                     }
                     break;

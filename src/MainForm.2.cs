@@ -16,6 +16,10 @@ namespace PridaRel
             int k;
             try
             {
+                // If no node is selected or the name is not registered, the exception raised here
+                // lands in the catch, which reports a connection failure.
+                k = findpramer(treeView1.SelectedNode.Text);
+                ((Ixdevel5210)pramers[k]).Open();
                 // Every control that could start another exchange or change the device list is
                 // disabled while the port is in use. The same set is enabled again after the
                 // switch.
@@ -27,10 +31,6 @@ namespace PridaRel
                 button12.Enabled = false;
                 menuStrip3.Items[1].Enabled = false;
                 contextMenuStrip1.Enabled = false;
-                // If no node is selected or the name is not registered, the exception raised here
-                // lands in the catch, which reports a connection failure.
-                k = findpramer(treeView1.SelectedNode.Text);
-                ((Ixdevel5210)pramers[k]).Open();
                 label1.Text = @"Загрузка шаблонов";
                 treeView1.Enabled = false;
             }
@@ -99,7 +99,7 @@ namespace PridaRel
                 // Reception counts as complete only when both the last received byte and the byte
                 // three positions before it equal 34. Otherwise the timer is restarted below and
                 // the port is polled again on the next tick.
-                if (DATA[((Ixdevel5210)pramers[k]).lengthRecive - 1] == 34 && DATA[((Ixdevel5210)pramers[k]).lengthRecive - 4] == 34)
+                if (((Ixdevel5210)pramers[k]).lengthRecive >= 4 && DATA[((Ixdevel5210)pramers[k]).lengthRecive - 1] == 34 && DATA[((Ixdevel5210)pramers[k]).lengthRecive - 4] == 34)
                 {
                     // Device text is decoded as code page 866.
                     Encoding d = Encoding.GetEncoding(866);
@@ -118,6 +118,7 @@ namespace PridaRel
                     timer1.Enabled = false;
                     button11.Enabled = true;
                     button12.Enabled = true;
+                    menuStrip3.Items[1].Enabled = true;
                     contextMenuStrip1.Enabled = true;
                     // Returning here skips timer1.Start, which ends polling once a complete
                     // archive has arrived.
@@ -146,6 +147,7 @@ namespace PridaRel
                 if (k == 300)
                 {
                     MessageBox.Show(@"Устройство не зарегистрировано");
+                    return;
                 }
                 ((Ixdevel5210)pramers[k]).Open();
                 // Reception itself runs in timer1_Tick_1. This handler only opens the port and
@@ -207,8 +209,8 @@ namespace PridaRel
             // The default file name is the first line of the archive, with leading spaces skipped,
             // placed in the current directory. For text "  A12\n..." it becomes "<current
             // dir>\A12". Every character before '\n' is kept, including a '\r'.
-            for (i = 0; s[i] == ' '; i++) ;
-            for (; s[i] != '\n'; i++)
+            for (i = 0; i < s.Length && s[i] == ' '; i++) ;
+            for (; i < s.Length && s[i] != '\n'; i++)
                 str = str + s[i];
             saveFileDialog1.FileName = str;
 

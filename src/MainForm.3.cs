@@ -801,10 +801,6 @@ namespace PridaRel
 								 // from Opisanie.
 								 dataGridView1.Rows.Add(new Object[] { (ns.Data).ToString(),(ns.Kod).ToString(),Opisanie(ns.Kod)});
 								dataGridView1.Update();
-								V1.Add(data.Data, data.V1);
-								V2.Add(data.Data, data.V2);
-								V1pr.Add(data.Data, data.V1_1);
-								V2pr.Add(data.Data, data.V2_2);
 								dat = ns.Data;
 							}
 							catch
@@ -864,10 +860,6 @@ namespace PridaRel
 							
 								 dataGridView1.Rows.Add(new Object[] { (ns.Data).ToString(),(ns.Kod),Opisanie(ns.Kod)});
 								dataGridView1.Update();
-								V1.Add(data.Data, data.V1);
-								V2.Add(data.Data, data.V2);
-								V1pr.Add(data.Data, data.V1_1);
-								V2pr.Add(data.Data, data.V2_2);
 							}
 							catch
 							{

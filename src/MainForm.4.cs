@@ -87,14 +87,12 @@ namespace PridaRel
 							{
 								rashod2.Delete(0, 5);
 							}
-							// Each successful poll raises the left-axis maximum by a tenth of its
-							// current value, so 100 becomes 110, then 121; it is never lowered
-							// here.
-							tChart1.Axes.Left.SetMinMax(0, tChart1.Axes.Left.Maximum + tChart1.Axes.Left.Maximum / 10);
+							// The left axis runs from 0 to a tenth above the larger plotted flow.
+							tChart1.Axes.Left.SetMinMax(0, Math.Max(rashod1.MaxYValue(), rashod2.MaxYValue()) * 1.1);
 						}
 						else
 						{
-							if (timer2.Enabled == true) MessageBox.Show("Ошибка получения текущих данных");
+							if (checkBox1.Checked == true) MessageBox.Show("Ошибка получения текущих данных");
 						}
 					}
 					break;
@@ -143,11 +141,11 @@ namespace PridaRel
 							{
 								rashod2.Delete(0, 5);
 							}
-							tChart1.Axes.Left.SetMinMax(0, tChart1.Axes.Left.Maximum + tChart1.Axes.Left.Maximum / 10);
+							tChart1.Axes.Left.SetMinMax(0, Math.Max(rashod1.MaxYValue(), rashod2.MaxYValue()) * 1.1);
 						}
 						else
 						{
-							if (timer2.Enabled == true)
+							if (checkBox1.Checked == true)
 								MessageBox.Show("Ошибка получения текущих данных");
 						}
 					}break;
@@ -192,7 +190,7 @@ namespace PridaRel
 					}
 					else
 					{
-						if (timer2.Enabled == true)
+						if (checkBox1.Checked == true)
 							MessageBox.Show("Ошибка получения текущих данных");
 					}
 					break;

@@ -322,9 +322,10 @@ namespace PridaRel
             settings.DtdProcessing = DtdProcessing.Prohibit;
             settings.XmlResolver = null;
             String path = System.Environment.CurrentDirectory + (@"\") + ((Ixdevel5210)pramers[index]).Val.name +"Xvalues.html";
+            FileStream fstream = null;
             try
             {
-                FileStream fstream = new FileStream(path, FileMode.Open);
+                fstream = new FileStream(path, FileMode.Open);
                 double[] ddd=((double[])x.Deserialize(XmlReader.Create(fstream, settings)));
                 fstream.Close();
 
@@ -348,6 +349,7 @@ namespace PridaRel
                 // Any failure clears the whole series, including points plotted before this load.
                 // That covers a missing Y file or a file with a DTD. A successful load appends to
                 // the existing points instead.
+                if (fstream != null) fstream.Close();
                 rashod1.Clear();
                 MessageBox.Show("Загрузить значения из файла не удалось");
             }

@@ -338,7 +338,7 @@ namespace PridaRel
                         ((Ixdevel5210)pramers[ind]).Close();
                     }
                     catch
-                    { MessageBox.Show("Отправить настройки не удалось"); break; }
+                    { ((Ixdevel5210)pramers[ind]).Close(); MessageBox.Show("Отправить настройки не удалось"); break; }
                     // This line is reached only when no exception was thrown. The catch leaves the
                     // switch through its own break.
                     MessageBox.Show("Настройки на " + ((Ixdevel5210)pramers[ind]).Val.name + " отправлены");
@@ -519,7 +519,7 @@ namespace PridaRel
                         ((Ixdevel5210)pramers[ind]).Close();
                     }
                     catch
-                    { MessageBox.Show("Отправить настройки не удалось"); break; }
+                    { ((Ixdevel5210)pramers[ind]).Close(); MessageBox.Show("Отправить настройки не удалось"); break; }
                     MessageBox.Show("Настройки отправлены");
                     break;
                 // Type 3 uses the same fields as type 2. Its block is read first, and bytes not
@@ -690,7 +690,7 @@ namespace PridaRel
                         ((Ixdevel5210)pramers[ind]).Close();
                     }
                     catch
-                    { MessageBox.Show("Отправить настройки не удалось"); break; }
+                    { ((Ixdevel5210)pramers[ind]).Close(); MessageBox.Show("Отправить настройки не удалось"); break; }
                     MessageBox.Show("Настройки на " + ((Ixdevel5210)pramers[ind]).Val.name + " отправлены");
                     break;
                 // Type 5 is type 4's layout with every two-byte pair swapped, and it is written

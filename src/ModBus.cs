@@ -174,7 +174,8 @@ namespace PridaRel
             // Result codes are 0 for OK, 1..9 as listed in GetLastError, or a device exception
             // code taken from the reply.
             byte err;
-            byte[] command = new Byte[18];
+            // Room for the longest frame the count check allows: 9 bytes and 127 registers.
+            byte[] command = new Byte[9 + 2 * 127];
             // If no branch below assigns a code, the default result is 0x05 (no link).
             err = 0x05;
             // Addresses above 247 are outside the Modbus slave range and return 7 before anything
@@ -347,7 +348,7 @@ namespace PridaRel
         {
             // Unlike WriteDataModBus, this method never changes countErr on failure.
             byte err;
-            byte[] command = new Byte[250];
+            byte[] command = new Byte[9 + 2 * 127];
             err = 0x05;
             if (slave <= 247)
             {

@@ -4,7 +4,8 @@
 python3 stubs/meter.py TYPE PORT opens a pseudo-terminal, links PORT (such as COM1) in the working folder
 to its slave end and answers there as a meter of that type (0..5, as the program's typeEntity):
 1, 3, 5 speak Modbus RTU at address 1 (525X, 510-01, 510-02), 0, 2, 4 take the RS-232 bytes and print
-what they carry; SIGUSR1 makes a RS-232 meter send an archive printout. The registers and bytes are
+what they carry; SIGUSR1 makes a RS-232 meter send an archive printout, SIGUSR2 only its first twelve
+bytes, as a transfer cut off on the line. The registers and bytes are
 the ones ../shared/METER.md reads off the program's own code. Flows are constant, so the counters,
 clock and archives are computed from the machine's time.
 """
@@ -268,7 +269,8 @@ def main():
     os.symlink(os.ttyname(slave), port)
     meter = ModbusMeter(kind) if kind % 2 else Rs232Meter(kind)
     asked = []
-    signal.signal(signal.SIGUSR1, lambda *_: asked.append(1))
+    signal.signal(signal.SIGUSR1, lambda *_: asked.append(None))
+    signal.signal(signal.SIGUSR2, lambda *_: asked.append(12))
     signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
     print('meter type %d on %s (%s), pid %d' % (kind, port, os.ttyname(slave), os.getpid()), flush=True)
     try:
@@ -279,8 +281,8 @@ def main():
             if kind % 2 == 0:
                 meter.idle()
                 if asked:
+                    os.write(master, meter.printout()[:asked[0]])
                     asked.clear()
-                    os.write(master, meter.printout())
                     print('printout sent', flush=True)
     finally:
         if os.path.islink(port):

@@ -84,6 +84,7 @@ namespace PridaRel.Tests
                 Assert.Equal(10, grid.Rows.Count - 1);
                 Assert.Equal("Расход на ИК2 выше уставки", grid.Rows[0].Cells[2].Value);
                 Assert.Equal("Выключение прибора", grid.Rows[9].Cells[2].Value);
+                Assert.Equal(0, chart.Series[0].XValues.Count);
                 Assert.All(ui.Messages, m => Assert.StartsWith("Чтение архива завершено устройтвом", m));
                 Assert.Equal(4, ui.Messages.Count);
             }
@@ -154,9 +155,22 @@ namespace PridaRel.Tests
                 ui.Find<NumericUpDown>("numericUpDown1").Value = 30;
                 ui.Find<NumericUpDown>("numericUpDown3").Value = 1;
                 ui.Find<CheckBox>("checkBox1").Checked = true;
-                var flow = ui.Find<TChart>("tChart1").Series[4];
-                Ui.Until(() => flow.XValues.Count >= 2, 5);
+                var chart = ui.Find<TChart>("tChart1");
+                Ui.Until(() => chart.Series[4].XValues.Count >= 2, 5);
                 ui.Find<CheckBox>("checkBox1").Checked = false;
+                Assert.Equal(12.5 * 1.1, chart.Axes.Left.Maximum, 6);
+
+                // the meter stops answering: each failed poll says so
+                ui.Modal(() => ui.Find<TreeView>("treeView1").Nodes[0].ContextMenuStrip.Items["свToolStripMenuItem"].PerformClick(), f =>
+                {
+                    var dlg = (PropertDLG)f;
+                    dlg.AdresUPdown.Value = 2;
+                    Ui.Confirm(dlg);
+                });
+                ui.Find<CheckBox>("checkBox1").Checked = true;
+                ui.Modal(() => Ui.Until(() => ui.Messages.Count > 0, 5));
+                ui.Find<CheckBox>("checkBox1").Checked = false;
+                Assert.Equal(new[] { "Ошибка получения текущих данных" }, ui.Messages);
             }
         }
 

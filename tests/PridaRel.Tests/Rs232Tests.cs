@@ -38,6 +38,21 @@ namespace PridaRel.Tests
         }
 
         [Fact]
+        public void TemplatesWithNothingSelectedLeaveTheControlsOn()
+        {
+            using (var ui = new Ui())
+            {
+                ui.Device("meter", 0, "COM1");
+                ui.Find<TreeView>("treeView1").SelectedNode = null;
+                ui.Modal(() => ui.Click("button4"));
+                Assert.Equal(new[] { "Связь с устройством установить не удалось" }, ui.Messages);
+                Assert.True(ui.Find<Button>("button4").Enabled);
+                Assert.True(ui.Find<Button>("button11").Enabled);
+                Assert.True(ui.Find<TreeView>("treeView1").Enabled);
+            }
+        }
+
+        [Fact]
         public void PrintoutAppearsOnceItsMarkerArrives()
         {
             using (var ui = new Ui())
@@ -102,6 +117,19 @@ namespace PridaRel.Tests
                     Assert.Equal(expected, File.ReadAllBytes(file));
                     File.Delete(file);
                 }
+
+                // a transfer cut off inside the first line: all that came is the proposed name
+                ui.Click("button7");
+                meter.Signal("USR2");
+                Ui.Until(() => ((Ixdevel5210)ui.Form.pramers[0]).lengthRecive == 12);
+                ui.Click("button6");
+                string cut = null;
+                ui.Modal(() => ui.Click("button5"), f =>
+                {
+                    cut = f.Controls.OfType<ComboBox>().Single(b => b.GetType() == typeof(ComboBox) && b.DropDownStyle == ComboBoxStyle.DropDown).Text;
+                    f.Controls.OfType<Button>().Single(b => b.Text == "Cancel").PerformClick();
+                });
+                Assert.Equal(name.Substring(0, 12), cut);
             }
         }
 

@@ -199,9 +199,9 @@ namespace PridaRel.Tests
             get { lock (lines) return string.Join("\n", lines); }
         }
 
-        public void Signal()
+        public void Signal(string name = "USR1")
         {
-            Process.Start("kill", "-USR1 " + process.Id).WaitForExit();
+            Process.Start("kill", "-" + name + " " + process.Id).WaitForExit();
         }
 
         public void Dispose()
