@@ -281,8 +281,9 @@ def main():
             if kind % 2 == 0:
                 meter.idle()
                 if asked:
-                    os.write(master, meter.printout()[:asked[0]])
+                    size = asked[-1]
                     asked.clear()
+                    os.write(master, meter.printout()[:size])
                     print('printout sent', flush=True)
     finally:
         if os.path.islink(port):
