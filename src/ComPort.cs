@@ -33,6 +33,8 @@ namespace PridaRel
 			comPort.DataReceived 		+= this.ComPortDataReceived;//событие при приеме данных
 			if(Type.GetType("Mono.Runtime") != null)//Mono не вызывает DataReceived
 			{
+				//поток сам ждёт данные: чтение не ждёт, чтобы не остаться на дескрипторе закрытого порта
+				comPort.ReadTimeout = 0;
 				WeakReference owner = new WeakReference(this);
 				Thread reader = new Thread(() => ReadLoop(owner));
 				reader.IsBackground = true;

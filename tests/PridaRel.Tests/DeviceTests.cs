@@ -61,7 +61,7 @@ namespace PridaRel.Tests
                     dlg.maskTime.Text = "250";
                     Ui.Confirm(dlg);
                 });
-                Assert.Equal("old 3 COM1 9600 8 One None 100", shown);
+                Assert.Equal("old 3 COM1 9600 8 One None 1000", shown);
                 Assert.Equal("new", node.Text);
                 var device = (Ixdevel5210)ui.Form.pramers[0];
                 Assert.Equal("new", device.Val.name);

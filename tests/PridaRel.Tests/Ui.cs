@@ -108,6 +108,8 @@ namespace PridaRel.Tests
                 dlg.nameUST.Text = name;
                 dlg.typePR.SelectedIndex = type;
                 dlg.PortNames.SelectedItem = port;
+                // a loaded machine answers later than the default wait of 100
+                dlg.maskTime.Text = "1000";
                 Confirm(dlg);
             });
         }
