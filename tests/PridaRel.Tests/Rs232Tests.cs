@@ -18,6 +18,14 @@ namespace PridaRel.Tests
             Ui.Until(() => ui.Find<Label>("label1").Text == "Приём архива окончен");
         }
 
+        /// <summary>
+        /// The file dialog's own combo box of that style: the file name (DropDown) or the filter (DropDownList).
+        /// </summary>
+        static ComboBox Box(Form dialog, ComboBoxStyle style)
+        {
+            return dialog.Controls.OfType<ComboBox>().Single(b => b.GetType() == typeof(ComboBox) && b.DropDownStyle == style);
+        }
+
         [Theory]
         [InlineData(0, "Часовой архив ПРАМЕР-52__", "Шаблоны Прамер 525X отправлены")]
         [InlineData(4, "Суточный архив ПРАМЕР-52__", "Шаблоны Прамер 525X отправлены")]
@@ -102,9 +110,8 @@ namespace PridaRel.Tests
                     string proposed = null;
                     ui.Modal(() => ui.Click("button5"), f =>
                     {
-                        var boxes = f.Controls.OfType<ComboBox>().Where(b => b.GetType() == typeof(ComboBox)).ToList();
-                        proposed = boxes.Single(b => b.DropDownStyle == ComboBoxStyle.DropDown).Text;
-                        boxes.Single(b => b.DropDownStyle == ComboBoxStyle.DropDownList).SelectedIndex = filter - 1;
+                        proposed = Box(f, ComboBoxStyle.DropDown).Text;
+                        Box(f, ComboBoxStyle.DropDownList).SelectedIndex = filter - 1;
                         // the dialog lists the folder in the background: let it finish first
                         Ui.Until(() => f.Visible && !f.UseWaitCursor, 5);
                         Thread.Sleep(300);
@@ -126,7 +133,7 @@ namespace PridaRel.Tests
                 string cut = null;
                 ui.Modal(() => ui.Click("button5"), f =>
                 {
-                    cut = f.Controls.OfType<ComboBox>().Single(b => b.GetType() == typeof(ComboBox) && b.DropDownStyle == ComboBoxStyle.DropDown).Text;
+                    cut = Box(f, ComboBoxStyle.DropDown).Text;
                     f.Controls.OfType<Button>().Single(b => b.Text == "Cancel").PerformClick();
                 });
                 Assert.Equal(name.Substring(0, 12), cut);
